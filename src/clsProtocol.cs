@@ -124,7 +124,8 @@ namespace WinTank
                     continue;
                 }
 
-                if (buff[i] == 93)
+                // After a pending 125, a 93 is the escaped byte of the pair 125 93, not a prefix.
+                if (buff[i] == 93 && !do_xor7)
                 {
                     do_xor5 = true;
                     continue;
