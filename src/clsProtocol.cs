@@ -30,7 +30,8 @@ namespace WinTank
         static int CurrIndex;
 
         /// <summary>
-        /// Index of the 94 start byte within the current read buffer, or -1 while outside a frame.
+        /// Bytes of the current frame read after its 94 start byte, counting up to 2 (packet ID,
+        /// then module ID) across reads, or -1 while outside a frame.
         /// </summary>
         static int start_index = -1;
 
@@ -68,22 +69,25 @@ namespace WinTank
                 // after an escape prefix.
                 if (start_index < 0 && buff[i] == 94)
                 {
-                    start_index = i;
+                    start_index = 0;
                     do_xor5 = false;
                     do_xor7 = false;
                     CurrPacket = new byte[255];
+                    CurrIndex = 0;
                     continue;
                 }
 
-                if (i == start_index + 1)
+                if (start_index == 0)
                 {
                     CurrPacketID = buff[i];
+                    start_index++;
                     continue;
                 }
 
-                if (i == start_index + 2)
+                if (start_index == 1)
                 {
                     CurrModuleID = buff[i];
+                    start_index++;
                     continue;
                 }
 
@@ -119,6 +123,7 @@ namespace WinTank
                     // The decoders run after the state is reset, so a handler that sends a packet
                     // does not disturb the parse.
                     clsPacketDecoder.Decoder(LastPacketID, LastPacket);
+                    if (onDataReceived != null) onDataReceived(LastPacketID, LastModuleID, LastPacket);
 
                     start_index = -1;
                     continue;

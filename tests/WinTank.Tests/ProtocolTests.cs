@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace WinTank.Tests
@@ -29,6 +30,54 @@ namespace WinTank.Tests
             byte[] frame = { 94, 119, 7, 5, 220, 6, 64, 5, 93, 62, 7, 208, 1, 126 };
             line.Send(frame);
             Assert.Equal(frame, line.NextFrame());
+        }
+
+        static readonly byte[] liveData = { 94, 119, 0, 5, 220, 6, 64, 5, 120, 7, 208, 1, 126 };
+
+        [Fact]
+        public void AFrameThatArrivesInTwoReadsIsDelivered()
+        {
+            line.Connect();
+            RX18EncoderModule.pwm_thr = 0;
+            bool raised = false;
+            RX18EncoderModule.DonDataReceived handler = () => raised = true;
+            RX18EncoderModule.onDataReceived += handler;
+            try
+            {
+                line.Send(liveData.Take(5).ToArray());
+                line.Idle(200);
+                line.Send(liveData.Skip(5).ToArray());
+                line.Until(() => raised);
+                Assert.Equal(1500, RX18EncoderModule.pwm_thr);
+            }
+            finally { RX18EncoderModule.onDataReceived -= handler; }
+        }
+
+        [Fact]
+        public void TheFrameAfterADiscardedOneStartsClean()
+        {
+            line.Connect();
+            RX18EncoderModule.pwm_thr = 0;
+            // An escape prefix pending at the 126 discards the first frame.
+            line.Send(new byte[] { 94, 119, 0, 1, 93, 126 }.Concat(liveData).ToArray());
+            line.Until(() => RX18EncoderModule.pwm_thr == 1500);
+        }
+
+        [Fact]
+        public void EachDeliveredFrameRaisesOnDataReceived()
+        {
+            line.Connect();
+            byte[] received = null;
+            clsProtocol.onDataPacketReceived handler = (id, module, data) =>
+                received = new byte[] { id, module }.Concat(data).ToArray();
+            clsProtocol.onDataReceived += handler;
+            try
+            {
+                line.Send(liveData);
+                line.Until(() => received != null);
+                Assert.Equal(liveData.Skip(1).Take(11), received);
+            }
+            finally { clsProtocol.onDataReceived -= handler; }
         }
     }
 }
