@@ -38,6 +38,7 @@ namespace WinTank.Tests
         public void AFrameThatArrivesInTwoReadsIsDelivered()
         {
             line.Connect();
+            line.Drain();    // lets the frames of earlier tests finish raising their events
             RX18EncoderModule.pwm_thr = 0;
             bool raised = false;
             RX18EncoderModule.DonDataReceived handler = () => raised = true;
@@ -67,6 +68,7 @@ namespace WinTank.Tests
         public void EachDeliveredFrameRaisesOnDataReceived()
         {
             line.Connect();
+            line.Drain();    // lets the frames of earlier tests finish raising their events
             byte[] received = null;
             clsProtocol.onDataPacketReceived handler = (id, module, data) =>
                 received = new byte[] { id, module }.Concat(data).ToArray();
