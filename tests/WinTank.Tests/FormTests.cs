@@ -24,6 +24,13 @@ namespace WinTank.Tests
             line.Until(() => line.Value("ThrMin") == 1100);
         }
 
+        /// <summary>Sends live data and waits until the form shows its throttle value.</summary>
+        void ShowLiveData(int thr, int leftRight, int tower, int gun, byte flags)
+        {
+            line.SendFrame(119, TankLine.BE(thr, leftRight, tower, gun).Concat(new[] { flags }).ToArray());
+            line.Until(() => line.Value("ThrCurr") == thr);
+        }
+
         [Fact]
         public void ConnectAndDisconnect()
         {
@@ -56,7 +63,7 @@ namespace WinTank.Tests
             line.Click("btnReadModules");
             Assert.Equal(new byte[] { 94, 100, 0 }.Concat(new byte[16]).Concat(new byte[] { 126 }), line.NextFrame());
 
-            line.SendFrame(100, 0, 0, 4, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+            line.SendFrame(100, TankLine.RX18Installed);
             line.Until(() => line.RX18.Parent != null);
             Assert.Same(line.Find<TabControl>("tcTank"), line.RX18.Parent);
             Assert.Equal(new byte[] { 94, 118, 0, 0, 126 }, line.NextFrame());
@@ -78,8 +85,7 @@ namespace WinTank.Tests
 
             // 30 bytes are not settings; the live data after them shows that they were handled.
             line.SendFrame(118, settings.Skip(1).Select(b => (byte)(b ^ 1)).ToArray());
-            line.SendFrame(119, TankLine.BE(1400, 1401, 1402, 1403).Concat(new byte[] { 0 }).ToArray());
-            line.Until(() => line.Value("ThrCurr") == 1400);
+            ShowLiveData(1400, 1401, 1402, 1403, 0);
             Assert.Equal(1100, line.Value("ThrMin"));
             Assert.Equal(1, line.Value("THR"));
             Assert.Equal(1000, line.Value("GunRearmTime"));
@@ -90,8 +96,7 @@ namespace WinTank.Tests
         {
             LoadSettings();
             // Throttle over its maximum, left/right under its minimum, tower over 2500, gun at 90.
-            line.SendFrame(119, TankLine.BE(2000, 900, 2600, 90).Concat(new byte[] { 1 }).ToArray());
-            line.Until(() => line.Value("ThrCurr") == 2000);
+            ShowLiveData(2000, 900, 2600, 90, 1);
             Assert.Equal(2000, line.Value("ThrMax"));
             Assert.Equal(900, line.Value("LeftRightCurr"));
             Assert.Equal(900, line.Value("LeftRightMin"));
@@ -128,8 +133,7 @@ namespace WinTank.Tests
             string[] ranges = { "ThrMin", "ThrMax", "LeftRightMin", "LeftRightMax", "TowerMin", "TowerMax", "GunUpDownMin", "GunUpDownMax" };
             Assert.All(ranges, name => Assert.Equal(1500, line.Value(name)));
 
-            line.SendFrame(119, TankLine.BE(1600, 1400, 1550, 1450).Concat(new byte[] { 0 }).ToArray());
-            line.Until(() => line.Value("ThrCurr") == 1600);
+            ShowLiveData(1600, 1400, 1550, 1450, 0);
             Assert.Equal(new decimal[] { 1500, 1600, 1400, 1500, 1500, 1550, 1450, 1500 }, ranges.Select(line.Value));
         }
 
@@ -137,8 +141,7 @@ namespace WinTank.Tests
         public void MemCenterTakesTheCurrentValuesAndSaveSendsThem()
         {
             LoadSettings();
-            line.SendFrame(119, TankLine.BE(1501, 1502, 1503, 1504).Concat(new byte[] { 0 }).ToArray());
-            line.Until(() => line.Value("ThrCurr") == 1501);
+            ShowLiveData(1501, 1502, 1503, 1504, 0);
             line.Click("button1");
             Assert.Equal(new decimal[] { 1501, 1502, 1503, 1504 },
                 new[] { "ThrCenter", "LRCenter", "TowerCenter", "GunCenter" }.Select(line.Value));
