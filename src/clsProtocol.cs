@@ -144,6 +144,14 @@ namespace WinTank
 
                 if (start_index >= 0)
                 {
+                    // A payload that outgrows the 255-byte buffer (a long frame, or two run
+                    // together by a lost 126) is discarded; the next 94 opens a new frame.
+                    if (CurrIndex == CurrPacket.Length)
+                    {
+                        start_index = -1;
+                        continue;
+                    }
+
                     if (do_xor5)
                     {
                         // Example: the pair 93 62 gives 62^96 = 94, and 93 61 gives 93.

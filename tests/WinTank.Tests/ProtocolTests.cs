@@ -62,6 +62,10 @@ namespace WinTank.Tests
             // An escape prefix pending at the 126 discards the first frame.
             line.Send(new byte[] { 94, 119, 0, 1, 93, 126 }.Concat(liveData).ToArray());
             line.Until(() => RX18EncoderModule.pwm_thr == 1500);
+            // So does a payload longer than the 255-byte buffer.
+            RX18EncoderModule.pwm_thr = 0;
+            line.Send(new byte[] { 94, 119, 0 }.Concat(Enumerable.Repeat((byte)1, 300)).Concat(liveData).ToArray());
+            line.Until(() => RX18EncoderModule.pwm_thr == 1500);
         }
 
         [Fact]
