@@ -136,8 +136,8 @@ namespace WinTank
             if (cbSerial.Items.Count > 0)
                 cbSerial.SelectedIndex = 0;
 
-            // The handlers are kept in fields so the same delegate instances stay referenced for
-            // the life of the form.
+            // The handlers are kept in fields so that frmMain_FormClosing can unsubscribe the same
+            // delegate instances.
             osr = RX18SettingsReceived;
             odr = RX18DataReceived;
             tdr = ModulesReceived;
@@ -216,7 +216,9 @@ namespace WinTank
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            RX18EncoderModule.onSettingsReceived -= osr;
+            RX18EncoderModule.onDataReceived -= odr;
+            clsTankModules.onDataReceived -= tdr;
         }
 
         /// <summary>
