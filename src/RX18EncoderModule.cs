@@ -51,9 +51,7 @@ namespace WinTank
         /// </summary>
         public static void decodeSettings(byte[] Data)
         {
-            int len = Data.Length;
-
-            if (len != 31) return;
+            if (Data.Length != 31) return;
 
             Use6Ch = Convert.ToBoolean((Data[0] >> 1) & 1);
             Channels = new byte[7];
